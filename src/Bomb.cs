@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Bomb : MonoBehaviour
+{
+    public GameObject fireEffect;
+
+    public void ShowFireEffect()
+    {
+        fireEffect.SetActive(true);
+    }
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class Dialog : MonoBehaviour
+{
+    public GameObject windowObject;
+
+    void Start()
+    {
+        OnInitialize();
+    }
+
+    public virtual void OnInitialize()
+    {
+    }
+}

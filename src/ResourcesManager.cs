@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ResourcesManager : MonoSingleton<ResourcesManager>
+{
+    public RuntimeAnimatorController PlayerAnimatorController;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ScoreManager : MonoSingleton<ScoreManager>
+{
+    public int Score { get; set; }
+}
