@@ -2,10 +2,10 @@ using UnityEngine;
 
 public class Bomb : MonoBehaviour
 {
-    public GameObject fireEffect;
+	public GameObject fireEffect;
 
-    public void ShowFireEffect()
-    {
-        fireEffect.SetActive(true);
-    }
+	public void ShowFireEffect()
+	{
+		fireEffect.SetActive(true);
+	}
 }

@@ -5,50 +5,50 @@ using UnityEngine;
 /// </summary>
 public class Character : MonoBehaviour
 {
-    public float gravity;
-    public float jumpSpeed;
+	public float gravity;
+	public float jumpSpeed;
 
-    protected Vector3 moveDirection;
-    protected CharacterController characterController;
-    protected Animator animator;
+	protected Vector3 moveDirection;
+	protected CharacterController characterController;
+	protected Animator animator;
 
-    void Awake()
-    {
-        characterController = GetComponent<CharacterController>();
-        animator = GetComponent<Animator>();
-        OnAwake();
-    }
+	void Awake()
+	{
+		characterController = GetComponent<CharacterController>();
+		animator = GetComponent<Animator>();
+		OnAwake();
+	}
 
-    void Update()
-    {
-        OnUpdate();
-    }
+	void Update()
+	{
+		OnUpdate();
+	}
 
-    void OnTriggerEnter(Collider other)
-    {
-        if (other.tag == TagName.Bomb)
-            OnHit();
-    }
+	void OnTriggerEnter(Collider other)
+	{
+		if (other.tag == TagName.Bomb)
+			OnHit();
+	}
 
-    public virtual void OnAwake()
-    {
-    }
+	public virtual void OnAwake()
+	{
+	}
 
-    public virtual void OnUpdate()
-    {
-    }
+	public virtual void OnUpdate()
+	{
+	}
 
-    public virtual void OnHit()
-    {
-    }
+	public virtual void OnHit()
+	{
+	}
 
-    public void Jump()
-    {
-        moveDirection.y = jumpSpeed;
-    }
+	public void Jump()
+	{
+		moveDirection.y = jumpSpeed;
+	}
 
-    protected bool CheckGrounded()
-    {
-        return characterController.isGrounded;
-    }
+	protected bool CheckGrounded()
+	{
+		return characterController.isGrounded;
+	}
 }

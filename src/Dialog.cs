@@ -2,14 +2,14 @@ using UnityEngine;
 
 public class Dialog : MonoBehaviour
 {
-    public GameObject windowObject;
+	public GameObject windowObject;
 
-    void Start()
-    {
-        OnInitialize();
-    }
+	void Start()
+	{
+		OnInitialize();
+	}
 
-    public virtual void OnInitialize()
-    {
-    }
+	public virtual void OnInitialize()
+	{
+	}
 }

@@ -2,8 +2,8 @@ using UnityEngine;
 
 public static class LogUtil
 {
-    public static void D(object message)
-    {
-        Debug.Log(message);
-    }
+	public static void D(object message)
+	{
+		Debug.Log(message);
+	}
 }

@@ -6,40 +6,40 @@ using UnityEngine;
 /// </summary>
 public class MonoSingleton<T> : MonoBehaviour where T : MonoSingleton<T>
 {
-    private static T mInstance;
-    private bool mInitialized;
+	private static T mInstance;
+	private bool mInitialized;
 
-    public static T instance
-    {
-        get
-        {
-            if (mInstance == null)
-            {
-                mInstance = FindObjectOfType<T>();
-                if (mInstance != null)
-                    mInstance.Initialize();
-            }
-            return mInstance;
-        }
-    }
+	public static T instance
+	{
+		get
+		{
+			if (mInstance == null)
+			{
+				mInstance = FindObjectOfType<T>();
+				if (mInstance != null)
+					mInstance.Initialize();
+			}
+			return mInstance;
+		}
+	}
 
-    public virtual void OnInitialize()
-    {
-    }
+	public virtual void OnInitialize()
+	{
+	}
 
-    void Awake()
-    {
-        if (mInstance == null)
-            mInstance = (T)this;
-        if (mInstance == this)
-            Initialize();
-    }
+	void Awake()
+	{
+		if (mInstance == null)
+			mInstance = (T)this;
+		if (mInstance == this)
+			Initialize();
+	}
 
-    private void Initialize()
-    {
-        if (mInitialized)
-            return;
-        mInitialized = true;
-        OnInitialize();
-    }
+	private void Initialize()
+	{
+		if (mInitialized)
+			return;
+		mInitialized = true;
+		OnInitialize();
+	}
 }

@@ -2,5 +2,5 @@ using UnityEngine;
 
 public class ResourcesManager : MonoSingleton<ResourcesManager>
 {
-    public RuntimeAnimatorController PlayerAnimatorController;
+	public RuntimeAnimatorController PlayerAnimatorController;
 }

@@ -2,5 +2,5 @@ using UnityEngine;
 
 public class ScoreManager : MonoSingleton<ScoreManager>
 {
-    public int Score { get; set; }
+	public int Score { get; set; }
 }

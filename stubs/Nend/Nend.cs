@@ -4,33 +4,33 @@ using UnityEngine;
 
 namespace NendUnityPlugin.AD
 {
-    public class NendAdBanner : MonoBehaviour
-    {
-        public void Show()
-        {
-            Console.WriteLine("banner ad shown");
-        }
+public class NendAdBanner : MonoBehaviour
+{
+	public void Show()
+	{
+		Console.WriteLine("banner ad shown");
+	}
 
-        public void Hide()
-        {
-            Console.WriteLine("banner ad hidden");
-        }
-    }
+	public void Hide()
+	{
+		Console.WriteLine("banner ad hidden");
+	}
+}
 
-    public class NendAdInterstitial
-    {
-        private string mSpotId;
+public class NendAdInterstitial
+{
+	private string mSpotId;
 
-        public static readonly NendAdInterstitial Instance = new NendAdInterstitial();
+	public static readonly NendAdInterstitial Instance = new NendAdInterstitial();
 
-        public void Load(string apiKey, string spotId)
-        {
-            mSpotId = spotId;
-        }
+	public void Load(string apiKey, string spotId)
+	{
+		mSpotId = spotId;
+	}
 
-        public void Show()
-        {
-            Console.WriteLine(mSpotId == null ? "interstitial ad not loaded" : "interstitial ad shown: " + mSpotId);
-        }
-    }
+	public void Show()
+	{
+		Console.WriteLine(mSpotId == null ? "interstitial ad not loaded" : "interstitial ad shown: " + mSpotId);
+	}
+}
 }

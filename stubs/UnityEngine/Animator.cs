@@ -4,22 +4,22 @@ using System;
 
 namespace UnityEngine
 {
-    public class RuntimeAnimatorController : Object
-    {
-    }
+public class RuntimeAnimatorController : Object
+{
+}
 
-    public class Animator : Component
-    {
-        public RuntimeAnimatorController runtimeAnimatorController;
+public class Animator : Component
+{
+	public RuntimeAnimatorController runtimeAnimatorController;
 
-        public void SetBool(string name, bool value)
-        {
-            Console.WriteLine("animator " + gameObject.name + ": " + name + " = " + value);
-        }
+	public void SetBool(string name, bool value)
+	{
+		Console.WriteLine("animator " + gameObject.name + ": " + name + " = " + value);
+	}
 
-        public void SetTrigger(string name)
-        {
-            Console.WriteLine("animator " + gameObject.name + ": " + name);
-        }
-    }
+	public void SetTrigger(string name)
+	{
+		Console.WriteLine("animator " + gameObject.name + ": " + name);
+	}
+}
 }

@@ -4,29 +4,29 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class Collider : Component
-    {
-        internal List<Collider> mTouching = new List<Collider>();
+public class Collider : Component
+{
+	internal List<Collider> mTouching = new List<Collider>();
 
-        public float radius;
-    }
+	public float radius;
+}
 
-    public class CharacterController : Collider
-    {
-        private bool mGrounded;
+public class CharacterController : Collider
+{
+	private bool mGrounded;
 
-        public bool isGrounded
-        {
-            get { return mGrounded; }
-        }
+	public bool isGrounded
+	{
+		get { return mGrounded; }
+	}
 
-        public void Move(Vector3 motion)
-        {
-            Vector3 next = transform.position + motion;
-            mGrounded = next.y <= 0f;
-            if (mGrounded)
-                next.y = 0f;
-            transform.position = next;
-        }
-    }
+	public void Move(Vector3 motion)
+	{
+		Vector3 next = transform.position + motion;
+		mGrounded = next.y <= 0f;
+		if (mGrounded)
+			next.y = 0f;
+		transform.position = next;
+	}
+}
 }
