@@ -30,6 +30,20 @@ public class GameTests : WorldTest
 	}
 
 	[Fact]
+	public void MonoSingletonIsTheFirstAwokenThenOneFoundAlive()
+	{
+		ScoreManager first = new GameObject("First").AddComponent<ScoreManager>();
+		first.gameObject.SetActive(false);
+		ScoreManager second = new GameObject("Second").AddComponent<ScoreManager>();
+		Application.PlayFrame(0.1f);
+		first.gameObject.SetActive(true);
+		Application.PlayFrame(0.1f);
+		Assert.Same(second, MonoSingleton<ScoreManager>.instance);
+		Object.Destroy(second.gameObject);
+		Assert.Same(first, MonoSingleton<ScoreManager>.instance);
+	}
+
+	[Fact]
 	public void PrefsUtilHasDefaultsThenKeepsValues()
 	{
 		Assert.Equal(0, PrefsUtil.BestScore);

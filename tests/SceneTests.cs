@@ -84,11 +84,13 @@ public class SceneTests : WorldTest
 	[Fact]
 	public void ReviewDialogCrossEndsTheGameAndCircleGoesOn()
 	{
+		PrefsUtil.BestScore = 3;
 		MainSceneManager main = StartGame();
 		Program.Do("wait 1");
 		Program.Do("cross");
 		Assert.Equal(1f, Time.timeScale);
 		Assert.True(main.IsGameover);
+		Assert.Equal(3, PrefsUtil.BestScore);
 		Program.Do("wait 2");
 		Assert.True(main.rope.GetComponent<iTween>() == null);
 		Assert.Equal(1, Count("hidden: ReviewDialog"));
