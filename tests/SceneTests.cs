@@ -64,6 +64,8 @@ public class SceneTests : WorldTest
 	public void TimedTapsScoreEachTurnUntilABombHitsThePlayer()
 	{
 		MainSceneManager main = StartGame();
+		Transform enemyTrigger = Object.FindObjectOfType<OpeningJumperTrigger>().transform;
+		float triggerX = enemyTrigger.position.x;
 		for (int i = 0; i < 5; i++)
 		{
 			Program.Do("tap");
@@ -72,6 +74,7 @@ public class SceneTests : WorldTest
 		Assert.Equal(5, MonoSingleton<ScoreManager>.instance.Score);
 		Assert.Equal(5, Count("sound: coin at volume 1"));
 		Assert.Equal(2, Count("shown: Fire"));
+		Assert.NotEqual(triggerX, enemyTrigger.position.x);
 		Assert.False(main.IsGameover);
 
 		Program.Do("wait 2.5");
