@@ -42,16 +42,18 @@ public static class Program
 	{
 		string[] words = line.Trim().Split(' ');
 		float seconds = 1f / 30f;
+		float value;
+		float.TryParse(words.Length > 1 ? words[1] : "", out value);
 		bool review = mReview != null && mReview.gameObject.activeSelf;
 		GameCenterManager center = MonoSingleton<GameCenterManager>.instance;
 		NendManager nend = MonoSingleton<NendManager>.instance;
 		switch (words[0] + (words[0] == "banner" && words.Length > 1 ? " " + words[1] : ""))
 		{
 			case "tap": Input.PressMouseButton(); break;
-			case "wait": seconds = float.Parse(words[1]); break;
+			case "wait": seconds = value; break;
 			case "settings": if (mSettings != null) mSettings.gameObject.SetActive(true); break;
-			case "music": if (mSettings != null) mSettings.musicSlider.value = float.Parse(words[1]); break;
-			case "sound": if (mSettings != null) mSettings.SoundSlider.value = float.Parse(words[1]); break;
+			case "music": if (mSettings != null) mSettings.musicSlider.value = value; break;
+			case "sound": if (mSettings != null) mSettings.SoundSlider.value = value; break;
 			case "ok": if (mSettings != null) mSettings.OnOKButtonClicked(); break;
 			case "cross": if (review) mReview.CrossButtonClicked(); break;
 			case "circle": if (review) mReview.CircleButtonClicked(); break;
