@@ -6,6 +6,12 @@ using UnityEngine;
 /// </summary>
 public static class Scenes
 {
+	/// <summary>
+	/// Shared by the player and the jumpers: a jump 0.4 s before a bomb reaches the bottom clears it.
+	/// </summary>
+	private const float Gravity = 25f;
+	private const float JumpSpeed = 12f;
+
 	public static void Build(string scene)
 	{
 		if (scene == "Opening")
@@ -59,8 +65,8 @@ public static class Scenes
 		player.AddComponent<CharacterController>().radius = 0.5f;
 		player.AddComponent<Animator>();
 		Player character = player.AddComponent<Player>();
-		character.gravity = 25f;
-		character.jumpSpeed = 12f;
+		character.gravity = Gravity;
+		character.jumpSpeed = JumpSpeed;
 		RuntimeAnimatorController controller = new RuntimeAnimatorController();
 		controller.name = "PlayerAnimator";
 		Make("ResourcesManager", null, 0f, 0f, 0f).AddComponent<ResourcesManager>().PlayerAnimatorController = controller;
@@ -117,8 +123,9 @@ public static class Scenes
 		GameObject bomb = Make("Bomb", rope.transform, 0f, 3f, z);
 		bomb.tag = TagName.Bomb;
 		bomb.AddComponent<Collider>().radius = 0.5f;
-		bomb.AddComponent<Bomb>().fireEffect = Make("Fire", bomb.transform, 0f, 0f, 0f);
-		bomb.GetComponent<Bomb>().fireEffect.SetActive(false);
+		GameObject fire = Make("Fire", bomb.transform, 0f, 0f, 0f);
+		fire.SetActive(false);
+		bomb.AddComponent<Bomb>().fireEffect = fire;
 	}
 
 	/// <summary>
@@ -131,8 +138,8 @@ public static class Scenes
 		body.AddComponent<CharacterController>().radius = 0.5f;
 		body.AddComponent<Animator>();
 		OpeningJumper jumper = body.AddComponent<OpeningJumper>();
-		jumper.gravity = 25f;
-		jumper.jumpSpeed = 12f;
+		jumper.gravity = Gravity;
+		jumper.jumpSpeed = JumpSpeed;
 		jumper.deadInterval = deadInterval;
 		GameObject trigger = Make("Trigger", body.transform, 2.85f, 2.07f, 0f);
 		trigger.AddComponent<Collider>().radius = 0.5f;
