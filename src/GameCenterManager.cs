@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.SocialPlatforms;
+using UnityEngine.SocialPlatforms.GameCenter;
 
 public class GameCenterManager : MonoSingleton<GameCenterManager> {
 
@@ -47,9 +48,9 @@ public class GameCenterManager : MonoSingleton<GameCenterManager> {
 	public void showLeaderboard () {
 		Debug.Log ("showLeaderboard");
 
-		Social.CreateLeaderboard();
-		Social.CreateLeaderboard().id = LEADER_BOARD_ID;
-		Social.ShowLeaderboardUI();
+		ILeaderboard leaderboard = Social.CreateLeaderboard();
+		leaderboard.id = LEADER_BOARD_ID;
+		GameCenterPlatform.ShowLeaderboardUI(leaderboard.id, TimeScope.AllTime);
 	}
 
 	public void ReportScoreToBoard (int score) {

@@ -77,11 +77,12 @@ public class GameTests : WorldTest
 		Social.refuseSignIn = false;
 		center.Init();
 		center.ReportScoreToBoard(9);
+		Social.ReportScore(5, "weekly", delegate(bool success) { });
 		center.showLeaderboard();
 		Social.LoadAchievements(achievements => loaded = achievements);
 		Assert.Equal("Achievement01", loaded[0].id);
 		Assert.Equal(100.0, loaded[0].percentCompleted);
-		Assert.Equal(1, Count("leaderboard: score: 9"));
+		Assert.Equal(1, Count("leaderboard score: 9"));
 	}
 
 	[Fact]

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's Social API over Game Center, a sign-in service: the local user
-// signs in at once unless a test sets refuseSignIn; reported progress and scores are kept here.
+// signs in at once unless a test sets refuseSignIn; reported progress and scores are kept here, and
+// GameCenterPlatform shows one leaderboard's scores.
 using System;
 using System.Collections.Generic;
 using UnityEngine.SocialPlatforms;
@@ -21,9 +22,24 @@ public class LocalUser
 	}
 }
 
-public class Leaderboard
+public interface ILeaderboard
 {
-	public string id;
+	string id { get; set; }
+}
+
+public enum TimeScope { AllTime }
+}
+
+namespace UnityEngine.SocialPlatforms.GameCenter
+{
+public class GameCenterPlatform
+{
+	public static void ShowLeaderboardUI(string leaderboardID, TimeScope timeScope)
+	{
+		List<long> scores;
+		Social.mScores.TryGetValue(leaderboardID, out scores);
+		Console.WriteLine("leaderboard " + leaderboardID + ": " + (scores == null ? "" : string.Join(", ", scores)));
+	}
 }
 }
 
@@ -37,8 +53,13 @@ public static class Social
 		public double percentCompleted { get; set; }
 	}
 
+	private class Leaderboard : ILeaderboard
+	{
+		public string id { get; set; }
+	}
+
 	private static List<IAchievement> mAchievements = new List<IAchievement>();
-	private static List<string> mScores = new List<string>();
+	internal static Dictionary<string, List<long>> mScores = new Dictionary<string, List<long>>();
 	internal static bool mSignedIn;
 
 	public static bool refuseSignIn;
@@ -64,18 +85,17 @@ public static class Social
 	public static void ReportScore(long score, string board, Action<bool> callback)
 	{
 		if (mSignedIn)
-			mScores.Add(board + ": " + score);
+		{
+			if (!mScores.ContainsKey(board))
+				mScores[board] = new List<long>();
+			mScores[board].Add(score);
+		}
 		callback(mSignedIn);
 	}
 
-	public static Leaderboard CreateLeaderboard()
+	public static ILeaderboard CreateLeaderboard()
 	{
 		return new Leaderboard();
-	}
-
-	public static void ShowLeaderboardUI()
-	{
-		Console.WriteLine("leaderboard: " + string.Join(", ", mScores));
 	}
 
 	internal static void Reset()
