@@ -14,13 +14,13 @@ public class OpeningJumperTrigger : MonoBehaviour
 	
 	void OnTriggerEnter (Collider other) 
 	{
-        // Only colliders tagged Bomb cause a jump; the literal must match TagName.Bomb.
-        if (other.tag != "Bomb")
+        // Only colliders tagged Bomb cause a jump.
+        if (other.tag != TagName.Bomb)
             return;
 	
         // The sound is set per jumper, so several jumpers can play only one sound.
         if (playSound)
-            MonoSingleton<SoundManager>.instance.PlaySE("jump");
+            MonoSingleton<SoundManager>.instance.PlaySE(SEName.Jump);
 
         mOpeningJumper.Jump();
 	}

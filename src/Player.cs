@@ -20,7 +20,7 @@ public class Player : Character
         if (CheckGrounded() && Input.GetMouseButtonDown(0))
         {
             Jump();
-            MonoSingleton<SoundManager>.instance.PlaySE("jump");
+            MonoSingleton<SoundManager>.instance.PlaySE(SEName.Jump);
         }
     }
 

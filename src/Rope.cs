@@ -40,7 +40,7 @@ public class Rope : MonoBehaviour
         if (MonoSingleton<MainSceneManager>.instance.IsGameover)
             return;
 
-        MonoSingleton<SoundManager>.instance.PlaySE("coin");
+        MonoSingleton<SoundManager>.instance.PlaySE(SEName.Coin);
         MonoSingleton<ScoreManager>.instance.Score += 1;
         MonoSingleton<EnemyManager>.instance.ChangeJumpTriggerPosition();
 

@@ -1,6 +1,5 @@
 /// <summary>
-/// These are names for SoundManager.PlaySE; some callers pass the same text as literals, such as
-/// "jump".
+/// These are names for SoundManager.PlaySE.
 /// </summary>
 public static class SEName
 {

@@ -1,5 +1,5 @@
 /// <summary>
-/// This must match the Unity tag; OpeningJumperTrigger compares the same text literally.
+/// This must match the Unity tag.
 /// </summary>
 public static class TagName 
 {
