@@ -26,7 +26,7 @@ public class Rope : MonoBehaviour
             var bomb = child.GetComponent<Bomb>();
             if (bomb != null)
             {
-                mBombList.Add(child.GetComponent<Bomb>());
+                mBombList.Add(bomb);
             }
         }
     }

@@ -21,11 +21,9 @@ public class SettingDialog : Dialog
 
     public void OnOKButtonClicked()
     {
-        var musicValue = musicSlider.value;
-        var soundValue = SoundSlider.value;
         // Both volumes are saved before ChangeVolume runs and the button sound plays.
-        PrefsUtil.BGMVolume = musicValue;
-        PrefsUtil.SEVolume = soundValue;
+        PrefsUtil.BGMVolume = musicSlider.value;
+        PrefsUtil.SEVolume = SoundSlider.value;
 
         MonoSingleton<SoundManager>.instance.ChangeVolume();
         MonoSingleton<SoundManager>.instance.PlaySE(SEName.Button);
@@ -44,15 +42,13 @@ public class SettingDialog : Dialog
     {
         // UIProgressBar.current is the slider raising this event, so this works only as a slider
         // callback.
-        var value = UIProgressBar.current.value;
-        PrefsUtil.BGMVolume = value;        
+        PrefsUtil.BGMVolume = UIProgressBar.current.value;
         MonoSingleton<SoundManager>.instance.ChangeVolume();
     }
 
     public void OnSoundValueChanged()
     {
-        var value = UIProgressBar.current.value;
-        PrefsUtil.SEVolume = value;
+        PrefsUtil.SEVolume = UIProgressBar.current.value;
         MonoSingleton<SoundManager>.instance.ChangeVolume();
     }
 
