@@ -64,9 +64,9 @@ public class GameCenterManager : MonoSingleton<GameCenterManager> {
 		if (success) {
 			Debug.Log ("認証完了");
 			// This submits whichever score was stored last.
-			Social.ReportScore(mScore, LEADER_BOARD_ID, (bool successs) =>
+			Social.ReportScore(mScore, LEADER_BOARD_ID, (bool reported) =>
 			                   {
-				Debug.Log(successs ? "Reported score successfully" : "Failed to report score");
+				Debug.Log(reported ? "Reported score successfully" : "Failed to report score");
 			});
 		} else {
 			Debug.Log ("認証失敗");

@@ -4,7 +4,7 @@ public static class PrefsUtil
     /// Member names become the PlayerPrefs keys through ToString, so renaming one loses the saved
     /// values.
     /// </summary>
-    private enum Kies
+    private enum Keys
     {
         BestScore,
         BGMVolume,
@@ -18,12 +18,12 @@ public static class PrefsUtil
         get
         {
             // This is 0 when no score has been saved yet.
-            return UnityEngine.PlayerPrefs.GetInt(Kies.BestScore.ToString());
+            return UnityEngine.PlayerPrefs.GetInt(Keys.BestScore.ToString());
         }
 
         set
         {
-            UnityEngine.PlayerPrefs.SetInt(Kies.BestScore.ToString(), value);
+            UnityEngine.PlayerPrefs.SetInt(Keys.BestScore.ToString(), value);
             // Each write goes straight to disk, including every slider step.
             UnityEngine.PlayerPrefs.Save();
         }
@@ -34,12 +34,12 @@ public static class PrefsUtil
         get
         {
             // The volume is 1.0 when nothing has been saved.
-            return UnityEngine.PlayerPrefs.GetFloat(Kies.BGMVolume.ToString(), 1.0f);
+            return UnityEngine.PlayerPrefs.GetFloat(Keys.BGMVolume.ToString(), 1.0f);
         }
 
         set
         {
-            UnityEngine.PlayerPrefs.SetFloat(Kies.BGMVolume.ToString(), value);
+            UnityEngine.PlayerPrefs.SetFloat(Keys.BGMVolume.ToString(), value);
             UnityEngine.PlayerPrefs.Save();
         }
     }
@@ -48,12 +48,12 @@ public static class PrefsUtil
     {
         get
         {
-            return UnityEngine.PlayerPrefs.GetFloat(Kies.SEVolume.ToString(), 1.0f);
+            return UnityEngine.PlayerPrefs.GetFloat(Keys.SEVolume.ToString(), 1.0f);
         }
 
         set
         {
-            UnityEngine.PlayerPrefs.SetFloat(Kies.SEVolume.ToString(), value);
+            UnityEngine.PlayerPrefs.SetFloat(Keys.SEVolume.ToString(), value);
             UnityEngine.PlayerPrefs.Save();
         }
     }
@@ -62,12 +62,12 @@ public static class PrefsUtil
 	{
 		get
 		{
-            return PlayerPrefsX.GetBool(Kies.Reviewed.ToString(), false);
+            return PlayerPrefsX.GetBool(Keys.Reviewed.ToString(), false);
 		}
 		
 		set
 		{
-            PlayerPrefsX.SetBool(Kies.Reviewed.ToString(), value);
+            PlayerPrefsX.SetBool(Keys.Reviewed.ToString(), value);
 		}
 	}
 
@@ -76,12 +76,12 @@ public static class PrefsUtil
         get
         {
             // This is an empty string when never set.
-            return UnityEngine.PlayerPrefs.GetString(Kies.FirstLauchDate.ToString());
+            return UnityEngine.PlayerPrefs.GetString(Keys.FirstLauchDate.ToString());
         }
 
         set
         {
-            UnityEngine.PlayerPrefs.SetString(Kies.FirstLauchDate.ToString(), value);
+            UnityEngine.PlayerPrefs.SetString(Keys.FirstLauchDate.ToString(), value);
             UnityEngine.PlayerPrefs.Save();
         }
     }
